@@ -68,7 +68,7 @@ namespace FritzToShrew
 			}
 			
 			string destPath = text_dst.Text;
-			int lastSep = destPath.LastIndexOf("\\");
+			int lastSep = destPath.LastIndexOf(Path.DirectorySeparatorChar);
 			if (lastSep > 0)
 				destPath = destPath.Substring(0, lastSep);
 			
