@@ -150,8 +150,7 @@ namespace FritzToShrew
 			sb.AppendLine("Nach Klick auf OK sollte sich der Ordner mit der Konfigurationsdatei öffnen...");
 			MessageBox.Show(sb.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			
-			ProcessStartInfo startInfo = new ProcessStartInfo("explorer", "\"" + destPath + "\"");
-			Process.Start(startInfo);
+			Process.Start("explorer", "\"" + destPath + "\"");
 		}
 	}
 }
